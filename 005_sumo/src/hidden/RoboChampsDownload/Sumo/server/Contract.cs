@@ -1,0 +1,14 @@
+namespace Microsoft.Robotics.RalvaVex.Sumo
+{
+    
+    /// <summary>
+    /// Sumo Project Contract Class
+    /// </summary>
+    public static class Contract
+    {
+        /// <summary>
+        /// The DSS Contract Identifier for Sumo
+        /// </summary>
+        public const string Identifier = "http://www.contest.example/environments/2009/04/sumo.html";
+    }
+}
