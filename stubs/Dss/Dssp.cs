@@ -415,3 +415,13 @@ namespace Microsoft.Dss.ServiceModel.Dssp
         public ServiceInfoType Request { get; private set; }
     }
 }
+
+namespace Microsoft.Dss.Core.DsspHttp
+{
+    using Microsoft.Dss.ServiceModel.Dssp;
+
+    /// <summary>A GET that reaches a service over HTTP. This node serves no HTTP, so none is ever posted.</summary>
+    public class HttpGet : Get<GetRequestType, PortSet<object, Fault>>
+    {
+    }
+}

@@ -272,11 +272,6 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
             }
             return partners.Find(delegate(PartnerType partner) { return partner.Name != null && partner.Name.Name == name.Name; });
         }
-
-        protected PartnerType FindPartner(string name)
-        {
-            return FindPartner(new XmlQualifiedName(name), _serviceInfo.PartnerList);
-        }
         #endregion
 
         #region Tasks

@@ -58,6 +58,15 @@ namespace EvdeMex.Robotics.Controls.AbstractAnalogBar
 			_connectPort.Post(new Connect(serviceUri));
 		}
 		
+		/// <summary>
+		/// Shows a new value
+		/// </summary>
+		public void SetValue(double value)
+		{
+			_currentValue = value;
+			Invalidate();
+		}
+		
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 		{
 			base.OnPaint(e);

@@ -57,6 +57,17 @@ namespace EvdeMex.Robotics.Controls.AbstractAnalogBox
 			_connectPort.Post(new Connect(serviceUri));
 		}
 		
+		/// <summary>
+		/// Shows a new value: clamped to MinValue..MaxValue, it goes from black to white
+		/// </summary>
+		public void SetValue(int value)
+		{
+			int clamped = Math.Max(_minValue, Math.Min(_maxValue, value));
+			int level = _maxValue == _minValue ? 255 : (clamped - _minValue) * 255 / (_maxValue - _minValue);
+			_color = Color.FromArgb(level, level, level);
+			Invalidate();
+		}
+		
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 		{
 			base.OnPaint(e);
