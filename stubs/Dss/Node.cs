@@ -263,6 +263,10 @@ namespace Microsoft.Dss.Hosting
                 if (Attribute.IsDefined(field, typeof(ServiceStateAttribute)))
                 {
                     service.StateField = field;
+                    if (field.GetValue(service) == null && field.FieldType.GetConstructor(Type.EmptyTypes) != null)
+                    {
+                        field.SetValue(service, Activator.CreateInstance(field.FieldType));
+                    }
                 }
                 else if (Attribute.IsDefined(field, typeof(SubscriptionManagerPartnerAttribute)))
                 {
