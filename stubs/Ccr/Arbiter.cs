@@ -48,6 +48,12 @@ namespace Microsoft.Ccr.Core
                 new Receiver<T1>(false, resultPort.P1, null, handler1));
         }
 
+        /// <summary>The same choice with the handlers in the other order (the second port's first).</summary>
+        public static Choice Choice<T0, T1>(PortSet<T0, T1> resultPort, Handler<T1> handler1, Handler<T0> handler0)
+        {
+            return Choice(resultPort, handler0, handler1);
+        }
+
         public static MultipleItemReceiver MultipleItemReceive<T>(bool persist, Port<T> port, int itemCount, Handler<T[]> handler)
         {
             return new MultipleItemReceiver(persist, itemCount, delegate(List<object> items)

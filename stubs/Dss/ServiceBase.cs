@@ -86,7 +86,7 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
         internal FieldInfo StateField { get; set; }
 
         /// <summary>Address, contract and partners of this service.</summary>
-        public ServiceInfoType ServiceInfo
+        protected internal ServiceInfoType ServiceInfo
         {
             get { return _serviceInfo; }
             internal set { _serviceInfo = value; }
