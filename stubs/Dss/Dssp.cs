@@ -425,3 +425,20 @@ namespace Microsoft.Dss.Core.DsspHttp
     {
     }
 }
+
+namespace Microsoft.Dss.Services.Serializer
+{
+    /// <summary>Binary form of the values a proxy's Serialize writes by hand.</summary>
+    public static class BinarySerializationHelper
+    {
+        public static void SerializeDateTime(DateTime value, BinaryWriter writer)
+        {
+            writer.Write(value.ToBinary());
+        }
+
+        public static DateTime DeserializeDateTime(BinaryReader reader)
+        {
+            return DateTime.FromBinary(reader.ReadInt64());
+        }
+    }
+}
