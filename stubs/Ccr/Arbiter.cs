@@ -71,15 +71,5 @@ namespace Microsoft.Ccr.Core
         {
             return new Interleave(teardown, exclusive, concurrent);
         }
-
-        public static ITask FromHandler(Handler handler)
-        {
-            return new Task(handler);
-        }
-
-        public static ITask FromIteratorHandler(IteratorHandler handler)
-        {
-            return new IterativeTask(handler);
-        }
     }
 }

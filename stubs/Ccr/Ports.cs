@@ -14,8 +14,6 @@ namespace Microsoft.Ccr.Core
 
     public interface IPortReceive
     {
-        int ItemCount { get; }
-        object Test();
         void Clear();
         void RegisterReceiver(ReceiverTask receiver);
         void UnregisterReceiver(ReceiverTask receiver);
@@ -83,11 +81,6 @@ namespace Microsoft.Ccr.Core
             return true;
         }
 
-        public int ItemCount
-        {
-            get { lock (_lock) { return _items.Count; } }
-        }
-
         public T Test()
         {
             T item;
@@ -108,11 +101,6 @@ namespace Microsoft.Ccr.Core
                 _items.RemoveFirst();
                 return true;
             }
-        }
-
-        object IPortReceive.Test()
-        {
-            return Test();
         }
 
         public void Clear()
@@ -173,18 +161,6 @@ namespace Microsoft.Ccr.Core
     {
         IPort[] _ports;
 
-        public PortSet() { }
-
-        public PortSet(params Type[] types)
-        {
-            IPort[] ports = new IPort[types.Length];
-            for (int i = 0; i < types.Length; i++)
-            {
-                ports[i] = (IPort)Activator.CreateInstance(typeof(Port<>).MakeGenericType(types[i]));
-            }
-            _ports = ports;
-        }
-
         protected void InitializePorts(params IPort[] ports)
         {
             _ports = ports;
@@ -193,20 +169,6 @@ namespace Microsoft.Ccr.Core
         public ICollection<IPort> Ports
         {
             get { return _ports; }
-        }
-
-        /// <summary>The message types of the ports, in order.</summary>
-        public Type[] Types
-        {
-            get
-            {
-                Type[] types = new Type[_ports.Length];
-                for (int i = 0; i < _ports.Length; i++)
-                {
-                    types[i] = _ports[i].GetType().GetGenericArguments()[0];
-                }
-                return types;
-            }
         }
 
         public IPort this[Type type]
@@ -252,12 +214,6 @@ namespace Microsoft.Ccr.Core
                 }
             }
             return false;
-        }
-
-        public T Test<T>()
-        {
-            Port<T> port = this[typeof(T)] as Port<T>;
-            return port == null ? default(T) : port.Test();
         }
     }
 

@@ -105,9 +105,6 @@ namespace Microsoft.Ccr.Core
         public Dispatcher Dispatcher { get; private set; }
         public bool IsDisposed { get; private set; }
 
-        /// <summary>Raised for an exception that escapes a task.</summary>
-        public static event Handler<Exception> UnhandledException;
-
         public virtual bool Enqueue(ITask task)
         {
             ReceiverTask receiver = task as ReceiverTask;
@@ -228,15 +225,7 @@ namespace Microsoft.Ccr.Core
 
         internal static void Report(Exception exception)
         {
-            Handler<Exception> handler = UnhandledException;
-            if (handler != null)
-            {
-                handler(exception);
-            }
-            else
-            {
-                Console.Error.WriteLine("[CCR] unhandled exception in task: " + exception);
-            }
+            Console.Error.WriteLine("[CCR] unhandled exception in task: " + exception);
         }
 
         public void Dispose()

@@ -27,7 +27,6 @@ namespace Microsoft.Dss.Core.Attributes
     public sealed class DataMemberAttribute : Attribute
     {
         public int Order { get; set; }
-        public bool IsRequired { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Constructor, AllowMultiple = false)]
@@ -59,8 +58,7 @@ namespace Microsoft.Dss.Core.Attributes
     {
         CreateAlways,
         UseExisting,
-        UseExistingOrCreate,
-        UsePartnerListEntry
+        UseExistingOrCreate
     }
 
     /// <summary>Marks a field as the port of a partner service that the runtime finds or creates.</summary>
@@ -103,7 +101,6 @@ namespace Microsoft.Dss.Core.Attributes
         }
 
         public ServiceHandlerBehavior Behavior { get; private set; }
-        public string PortFieldName { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property, AllowMultiple = false)]

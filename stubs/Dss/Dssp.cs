@@ -151,13 +151,6 @@ namespace Microsoft.Dss.ServiceModel.Dssp
         public Insert(TBody body, TResponse responsePort) : base(body, responsePort) { }
     }
 
-    public class Delete<TBody, TResponse> : DsspOperation<TBody, TResponse> where TResponse : IPortSet, new()
-    {
-        public Delete() { }
-        public Delete(TBody body) : base(body) { }
-        public Delete(TBody body, TResponse responsePort) : base(body, responsePort) { }
-    }
-
     public class Query<TBody, TResponse> : DsspOperation<TBody, TResponse> where TResponse : IPortSet, new()
     {
         public Query() { }
@@ -274,12 +267,6 @@ namespace Microsoft.Dss.ServiceModel.Dssp
         public static readonly DefaultInsertResponseType Instance = new DefaultInsertResponseType();
     }
 
-    [DataContract]
-    public class DefaultDeleteResponseType
-    {
-        public static readonly DefaultDeleteResponseType Instance = new DefaultDeleteResponseType();
-    }
-
     /// <summary>A subscription: who gets the notifications and of which operations.</summary>
     [DataContract]
     public class SubscribeRequestType
@@ -377,9 +364,6 @@ namespace Microsoft.Dss.ServiceModel.Dssp
 
         [DataMember]
         public string Service { get; set; }
-
-        [DataMember]
-        public PartnerCreationPolicy CreationPolicy { get; set; }
     }
 
     [DataContract]

@@ -40,21 +40,21 @@ namespace Microsoft.Dss.Hosting
 
         public DssNode(int port, string directory)
         {
-            Port = port;
             Directory = directory;
             BaseUri = "http://localhost:" + port;
             Dispatcher = new Dispatcher(0, "DssNode");
         }
 
-        public int Port { get; private set; }
         public string Directory { get; private set; }
         public string BaseUri { get; private set; }
         public Dispatcher Dispatcher { get; private set; }
         public WaitHandle Stopped { get { return _stopped; } }
 
-        internal string ConstructorService { get; private set; }
-        internal string DirectoryService { get; private set; }
-        internal string ControlPanelService { get; private set; }
+        /// <summary>Ports to the node's own services, shared by every service of the node.</summary>
+        internal Microsoft.Dss.Services.Constructor.ConstructorPort ConstructorPort { get; private set; }
+        internal Microsoft.Dss.Services.Directory.DirectoryPort DirectoryPort { get; private set; }
+        internal Microsoft.Dss.Services.ControlPanel.ControlPanelPort ControlPanelPort { get; private set; }
+        string _controlPanelService;
 
         /// <summary>Loads the assemblies of the folder, registers their transforms and starts the node's services.</summary>
         public void Start()
@@ -81,10 +81,11 @@ namespace Microsoft.Dss.Hosting
                     }
                 }
             }
-            DirectoryService = CreateService(new ServiceInfoType(Microsoft.Dss.Services.Directory.Contract.Identifier));
-            ConstructorService = CreateService(new ServiceInfoType(Microsoft.Dss.Services.Constructor.Contract.Identifier));
+            DirectoryPort = Forwarder<Microsoft.Dss.Services.Directory.DirectoryPort>(CreateService(new ServiceInfoType(Microsoft.Dss.Services.Directory.Contract.Identifier)));
+            ConstructorPort = Forwarder<Microsoft.Dss.Services.Constructor.ConstructorPort>(CreateService(new ServiceInfoType(Microsoft.Dss.Services.Constructor.Contract.Identifier)));
             CreateService(new ServiceInfoType(Microsoft.Dss.Services.ManifestLoader.Contract.Identifier));
-            ControlPanelService = CreateService(new ServiceInfoType(Microsoft.Dss.Services.ControlPanel.Contract.Identifier));
+            _controlPanelService = CreateService(new ServiceInfoType(Microsoft.Dss.Services.ControlPanel.Contract.Identifier));
+            ControlPanelPort = Forwarder<Microsoft.Dss.Services.ControlPanel.ControlPanelPort>(_controlPanelService);
             Console.WriteLine("DssNode: started at {0}/", BaseUri);
         }
 
@@ -423,7 +424,7 @@ namespace Microsoft.Dss.Hosting
             foreach (DsspServiceBase service in services)
             {
                 PortSet port = service.MainPort as PortSet;
-                if (port != null && port[typeof(DsspDefaultDrop)] != null && service.ServiceInfo.Service != ControlPanelService)
+                if (port != null && port[typeof(DsspDefaultDrop)] != null && service.ServiceInfo.Service != _controlPanelService)
                 {
                     port.PostUnknownType(new DsspDefaultDrop());
                 }

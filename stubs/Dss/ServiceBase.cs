@@ -119,17 +119,17 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
 
         protected ConstructorPort ConstructorPort
         {
-            get { return ServiceForwarder<ConstructorPort>(_node.ConstructorService); }
+            get { return _node.ConstructorPort; }
         }
 
         protected DirectoryPort DirectoryPort
         {
-            get { return ServiceForwarder<DirectoryPort>(_node.DirectoryService); }
+            get { return _node.DirectoryPort; }
         }
 
         protected ControlPanelPort ControlPanelPort
         {
-            get { return ServiceForwarder<ControlPanelPort>(_node.ControlPanelService); }
+            get { return _node.ControlPanelPort; }
         }
 
         internal void StartService()

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Microsoft.Ccr.Adapters.WinForms;
-using Microsoft.Dss.Hosting;
 using Microsoft.Dss.Services.ManifestLoader;
 
 namespace Microsoft.Dss.Hosting
