@@ -142,11 +142,11 @@ namespace Sumo.Tests
             drive.DriveOperations wheels = _dashboard.Node.Forwarder<drive.DriveOperations>("http://localhost/drive/example");
 
             joystick.Post(new gamecontroller.UpdateAxes(new gamecontroller.Axes { X = 250, Y = -500 }));
-            Runtime.Until(() => Runtime.Answer(wheels.Get()).LeftWheelPower == 0.75 && Runtime.Answer(wheels.Get()).RightWheelPower == 0.25, "powers 0.75 / 0.25");
+            Runtime.Until(() => { drive.DriveDifferentialTwoWheelState s = Runtime.Answer(wheels.Get()); return s.LeftWheelPower == 0.75 && s.RightWheelPower == 0.25; }, "powers 0.75 / 0.25");
             Runtime.Until(() => Runtime.OnUi(() => control.Controls[0].Text) == "Left: 0.75", "the control showing the left power");
 
             joystick.Post(new gamecontroller.UpdateAxes(new gamecontroller.Axes { X = 1000, Y = -1000 }));
-            Runtime.Until(() => Runtime.Answer(wheels.Get()).LeftWheelPower == 1 && Runtime.Answer(wheels.Get()).RightWheelPower == 0, "powers clamped to 1 / 0");
+            Runtime.Until(() => { drive.DriveDifferentialTwoWheelState s = Runtime.Answer(wheels.Get()); return s.LeftWheelPower == 1 && s.RightWheelPower == 0; }, "powers clamped to 1 / 0");
         }
 
         [Fact]
