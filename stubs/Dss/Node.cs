@@ -111,6 +111,10 @@ namespace Microsoft.Dss.Hosting
                 }
                 Assembly.LoadFrom(file);
             }
+            catch (BadImageFormatException)
+            {
+                // a native library beside the assemblies
+            }
             catch (Exception exception)
             {
                 Console.Error.WriteLine("DssNode: cannot load {0}: {1}", name, exception.Message);

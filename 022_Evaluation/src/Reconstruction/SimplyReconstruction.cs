@@ -1053,7 +1053,7 @@ namespace EvdeMex.Robotics.Reconstruction
 
             switch (dataMap.Type)
             {
-                case SimplyDataMapType.SimpleBitmapMap:
+                case SimplyDataMapType.SimpleBitmap:
                     data = new SimpleBitmapMap();
                     break;
             }
@@ -1082,7 +1082,7 @@ namespace EvdeMex.Robotics.Reconstruction
                                 environmentLight.Direction.Y,
                                 environmentLight.Direction.Z));
                     break;
-                case SimplyLightType.Point:
+                case SimplyLightType.Omni:
                     lightSource = CreatePointLight(environmentLight.Name, color,
                             new Vector3(environmentLight.Position.X,
                                 environmentLight.Position.Y,
@@ -1310,7 +1310,7 @@ namespace EvdeMex.Robotics.Reconstruction
                             environmentLight.Direction.Y,
                             environmentLight.Direction.Z));
                     break;
-                case SimplyLightType.Point:
+                case SimplyLightType.Omni:
                     lightSource = CreatePointLight(environmentLight.Name, color,
                         new Vector3(environmentLight.Position.X,
                             environmentLight.Position.Y,

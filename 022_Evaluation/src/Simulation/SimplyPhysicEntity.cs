@@ -16,11 +16,8 @@ using Microsoft.Robotics.Simulation.Partners;
 using Microsoft.Robotics.Simulation.Channels;
 using Axis = EvdeMex.Security.Axis;
 using EvdeMex.Robotics.Reconstruction.Sound;
-using EvdeMex.Robotics.Common.Events;
 
 using EvdeMex.Robotics.Reconstruction.Common;
-using EvdeMex.Robotics.Reconstruction.Simulation;
-using EvdeMex.Robotics.Reconstruction.Simulation.Entities;
 
 namespace EvdeMex.Robotics.Reconstruction.Entities
 {

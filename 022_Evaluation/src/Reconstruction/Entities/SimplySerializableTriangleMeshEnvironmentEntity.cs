@@ -15,7 +15,6 @@ using Microsoft.Robotics.Simulation.Partners;
 using Microsoft.Robotics.Simulation.Channels;
 using Axis = EvdeMex.Security.Axis;
 using EvdeMex.Robotics.Reconstruction.Sound;
-using EvdeMex.Robotics.Common.Events;
 
 using EvdeMex.Robotics.Reconstruction.Common;
 

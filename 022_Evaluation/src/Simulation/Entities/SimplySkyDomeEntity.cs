@@ -16,7 +16,6 @@ using Microsoft.Robotics.Simulation.Channels;
 using Axis = EvdeMex.Security.Axis;
 using EvdeMex.Robotics.Reconstruction.Sound;
 using Transform = Microsoft.Robotics.PhysicalModel.Transform;
-using EvdeMex.Robotics.Common.Events;
 
 namespace EvdeMex.Robotics.Reconstruction.Entities
 {

@@ -1,10 +1,8 @@
 using Microsoft.Dss.Core.Attributes;
 using Microsoft.Robotics.PhysicalModel;
 using Microsoft.Robotics.Simulation.Engine;
-using EvdeMex.Robotics.Common.Events;
 
 using EvdeMex.Robotics.Reconstruction.Scripting;
-using EvdeMex.Robotics.Reconstruction.Simulation.Entities;
 using EvdeMex.Robotics.Reconstruction.Sound;
 
 namespace EvdeMex.Robotics.Reconstruction.Entities

@@ -10,7 +10,6 @@ namespace Dss.Transforms.TransformEvdeMex
 	using System.Xml.XPath;
 	
 	using _PhysicalModel = global::Microsoft.Robotics.PhysicalModel;
-	using _SimHoloUpdate = global::EvdeMex.Robotics.Reconstruction.Y2009.M04;
 	using _Simulation = global::Microsoft.Robotics.Simulation;
 	using _SimulationEngine = global::Microsoft.Robotics.Simulation.Engine;
 	using _Proxy = global::Microsoft.Robotics.PhysicalModel.Proxy;

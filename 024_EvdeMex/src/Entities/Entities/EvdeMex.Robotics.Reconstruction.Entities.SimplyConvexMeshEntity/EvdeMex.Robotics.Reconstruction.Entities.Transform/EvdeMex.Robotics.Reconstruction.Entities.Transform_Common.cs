@@ -195,7 +195,7 @@ namespace Dss.Transforms.TransformEvdeMex
         {
             EvdeMex.Robotics.Reconstruction.Entities.SimplyTriggerEntity retval = new EvdeMex.Robotics.Reconstruction.Entities.SimplyTriggerEntity();
             EvdeMex.Robotics.Reconstruction.Entities.Proxy.SimplyTriggerEntity castTransformFrom = (EvdeMex.Robotics.Reconstruction.Entities.Proxy.SimplyTriggerEntity)transformFrom;
-            retval.Type = castTransformFrom.Type;
+            retval.Type = (EvdeMex.Robotics.Reconstruction.Entities.SimplyTriggerEntity.TriggerType)castTransformFrom.Type;
             if (castTransformFrom.BoxShapes != null)
             {
                 int count = castTransformFrom.BoxShapes.Count;

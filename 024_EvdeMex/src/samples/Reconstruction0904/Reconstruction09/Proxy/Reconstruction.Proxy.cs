@@ -6,8 +6,6 @@ namespace Dss.Transforms.TransformEvdeMex {
     using EvdeMex.Robotics.Reconstruction;
     using EvdeMex.Robotics.Reconstruction.Entities;
     using EvdeMex.Robotics.Reconstruction.Entities.Proxy;
-    using EvdeMex.Robotics.Reconstruction.Proxy;
-    using EvdeMex.Robotics.Reconstruction.Y2009.M04.Proxy;
     
     
     public partial class Transforms : Microsoft.Dss.Core.Transforms.TransformBase {

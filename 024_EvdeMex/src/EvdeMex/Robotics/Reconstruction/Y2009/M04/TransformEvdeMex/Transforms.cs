@@ -27,7 +27,7 @@ namespace Dss.Transforms.TransformEvdeMex {
         public static object EvdeMex_Robotics_Reconstruction_Entities_SimplyTriggerEntity_TO_EvdeMex_Robotics_Reconstruction_Entities_Proxy_SimplyTriggerEntity(object transformFrom) {
             global::EvdeMex.Robotics.Reconstruction.Entities.Proxy.SimplyTriggerEntity transformFrom_SimplyTrigger = new global::EvdeMex.Robotics.Reconstruction.Entities.Proxy.SimplyTriggerEntity();
 			global::EvdeMex.Robotics.Reconstruction.Entities.SimplyTriggerEntity obj = (global::EvdeMex.Robotics.Reconstruction.Entities.SimplyTriggerEntity)transformFrom;
-            transformFrom_SimplyTrigger.Type = obj.Type;
+            transformFrom_SimplyTrigger.Type = (global::EvdeMex.Robotics.Reconstruction.Entities.Proxy.SimplyTriggerEntity.TriggerType)obj.Type;
             global::System.Collections.Generic.List<global::Microsoft.Robotics.Simulation.Physics.BoxShape> boxshapes = obj.BoxShapes;
             if ((boxshapes != null)) {
                 int count = boxshapes.Count;

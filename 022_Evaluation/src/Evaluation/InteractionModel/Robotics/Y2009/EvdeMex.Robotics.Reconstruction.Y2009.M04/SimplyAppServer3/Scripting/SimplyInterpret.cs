@@ -1,6 +1,6 @@
 using System.Collections;
 using System;
-using LuaInterface;
+using NLua;
 using System.IO;
 using System.Reflection;
 

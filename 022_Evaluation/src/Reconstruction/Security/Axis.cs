@@ -1,0 +1,12 @@
+namespace EvdeMex.Security
+{
+    /// <summary>
+    /// An axis of the world
+    /// </summary>
+    public enum Axis
+    {
+        X,
+        Y,
+        Z
+    }
+}
