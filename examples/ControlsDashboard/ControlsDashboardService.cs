@@ -6,11 +6,13 @@ using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.ServiceModel.Dssp;
 using EvdeMex.Robotics.Controls;
 using EvdeMex.Robotics.RoboticsCommonControls.AnalogSensorBar;
+using EvdeMex.Robotics.RoboticsCommonControls.ArmControl;
 using EvdeMex.Robotics.RoboticsCommonControls.ContactBox;
 using EvdeMex.Robotics.RoboticsCommonControls.DriveControl;
 using EvdeMex.Robotics.RoboticsCommonControls.WebcamView;
 
 using analog = Microsoft.Robotics.Services.AnalogSensor.Proxy;
+using arm = Microsoft.Robotics.Services.ArticulatedArm.Proxy;
 using contact = Microsoft.Robotics.Services.ContactSensor.Proxy;
 using drive = Microsoft.Robotics.Services.Drive.Proxy;
 using webcam = Microsoft.Robotics.Services.WebCam.Proxy;
@@ -24,7 +26,7 @@ namespace EvdeMex.Robotics.Controls.Example
 	}
 
 	/// <summary>
-	/// Example of the controls library: a dashboard whose controls show and drive four device services
+	/// Example of the controls library: a dashboard whose controls show and drive five device services
 	/// </summary>
 	[Contract(Contract.Identifier)]
 	[DisplayName("EvdeMex Controls Dashboard")]
@@ -42,6 +44,8 @@ namespace EvdeMex.Robotics.Controls.Example
 		drive.DriveOperations _drivePort = new drive.DriveOperations();
 		[Partner("WebCam", Contract = webcam.Contract.Identifier, CreationPolicy = PartnerCreationPolicy.UseExistingOrCreate)]
 		webcam.WebCamOperations _webcamPort = new webcam.WebCamOperations();
+		[Partner("ArticulatedArm", Contract = arm.Contract.Identifier, CreationPolicy = PartnerCreationPolicy.UseExistingOrCreate)]
+		arm.ArticulatedArmOperations _armPort = new arm.ArticulatedArmOperations();
 
 		public ControlsDashboardService(DsspServiceCreationPort creationPort)
 			: base(creationPort)
@@ -63,16 +67,22 @@ namespace EvdeMex.Robotics.Controls.Example
 			driveControl.SetBounds(10, 40, 100, 40);
 			WebcamView view = new WebcamView();
 			view.SetBounds(10, 90, 160, 120);
+			ArmControl armControl = new ArmControl();
+			armControl.JointName = "Lift";
+			armControl.JointType = JointType.Linear;
+			armControl.JointMode = JointMode.Z;
+			armControl.SetBounds(120, 40, 120, 44);
 
 			Form form = new KeyAwareForm();
 			form.Text = "EvdeMex Controls Dashboard";
 			form.ClientSize = new System.Drawing.Size(250, 220);
-			form.Controls.AddRange(new Control[] { bar, box, driveControl, view });
+			form.Controls.AddRange(new Control[] { bar, box, driveControl, view, armControl });
 
 			bar.Connect(PartnerService("AnalogSensor"));
 			box.Connect(PartnerService("ContactSensor"));
 			driveControl.Connect(PartnerService("Drive"));
 			view.Connect(PartnerService("WebCam"));
+			armControl.Connect(PartnerService("ArticulatedArm"));
 			return form;
 		}
 

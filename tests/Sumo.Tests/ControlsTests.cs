@@ -2,9 +2,11 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EvdeMex.Robotics.Controls.AbstractAnalogBox;
 using EvdeMex.Robotics.RoboticsCommonControls.AnalogSensorBar;
+using EvdeMex.Robotics.RoboticsCommonControls.ArmControl;
 using EvdeMex.Robotics.RoboticsCommonControls.ContactBox;
 using EvdeMex.Robotics.RoboticsCommonControls.DriveControl;
 using EvdeMex.Robotics.RoboticsCommonControls.WebcamView;
@@ -12,12 +14,14 @@ using Microsoft.Dss.Hosting;
 using Microsoft.Dss.ServiceModel.Dssp;
 using Xunit;
 using analog = Microsoft.Robotics.Services.AnalogSensor.Proxy;
+using arm = Microsoft.Robotics.Services.ArticulatedArm.Proxy;
 using contact = Microsoft.Robotics.Services.ContactSensor.Proxy;
 using controls = EvdeMex.Robotics.Controls;
 using drive = Microsoft.Robotics.Services.Drive.Proxy;
 using gamecontroller = Microsoft.Robotics.Services.GameController.Proxy;
 using proxy = EvdeMex.Robotics.Controls.Proxy;
 using webcam = Microsoft.Robotics.Services.WebCam.Proxy;
+using Vector3 = Microsoft.Robotics.PhysicalModel.Proxy.Vector3;
 
 namespace Sumo.Tests
 {
@@ -147,6 +151,27 @@ namespace Sumo.Tests
 
             joystick.Post(new gamecontroller.UpdateAxes(new gamecontroller.Axes { X = 1000, Y = -1000 }));
             Runtime.Until(() => { drive.DriveDifferentialTwoWheelState s = Runtime.Answer(wheels.Get()); return s.LeftWheelPower == 1 && s.RightWheelPower == 0; }, "powers clamped to 1 / 0");
+        }
+
+        [Fact]
+        public void ArmControlSlideSetsItsJointTargetAlongOrAboutItsAxis()
+        {
+            ArmControl control = _dashboard.Control<ArmControl>();
+            TrackBar slider = control.Controls.OfType<TrackBar>().Single();
+            MethodInfo onScroll = typeof(TrackBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic);
+            arm.ArticulatedArmOperations device = _dashboard.Node.Forwarder<arm.ArticulatedArmOperations>("http://localhost/articulatedarm/example");
+            Func<int, arm.SetJointTargetPoseRequest> slide = value =>
+            {
+                Runtime.OnUi(() => { slider.Value = value; onScroll.Invoke(slider, new object[] { EventArgs.Empty }); });
+                return Runtime.Answer(device.Get()).Joints.SingleOrDefault(joint => joint.JointName == "Lift");
+            };
+            arm.SetJointTargetPoseRequest target = null;
+
+            Runtime.Until(() => (target = slide(4)) != null && target.TargetPosition.Z == 4, "the lift's target at 4 along Z");
+            Assert.Equal(new Vector3(0, 0, 4), target.TargetPosition);
+            control.JointType = JointType.Angular;
+            Runtime.Until(() => (target = slide(2)).TargetOrientation.Angle == 2, "the lift's target at 2 about Z");
+            Assert.Equal(new Vector3(0, 0, 1), target.TargetOrientation.Axis);
         }
 
         [Fact]
