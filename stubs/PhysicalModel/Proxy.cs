@@ -72,6 +72,23 @@ namespace Microsoft.Robotics.PhysicalModel.Proxy
         public float W;
     }
 
+    /// <summary>A rotation: an angle (in radians) about an axis.</summary>
+    [DataContract]
+    public struct AxisAngle
+    {
+        public AxisAngle(Vector3 axis, float angle)
+        {
+            Axis = axis;
+            Angle = angle;
+        }
+
+        [DataMember]
+        public Vector3 Axis;
+
+        [DataMember]
+        public float Angle;
+    }
+
     [DataContract]
     public struct Pose
     {
