@@ -1,14 +1,17 @@
 // Stand-in for the webcam device service of the robotics runtime: its proxy and a service that keeps the
-// last frame it was given (a renderer's output is plain) and answers QueryFrame at the asked size.
+// last frame it was given (a renderer's output is plain) and answers QueryFrame at the asked size. On a
+// simulated camera (named by an "Entity" partner), its frames, until one is given, are blank at the camera's size.
 // Written from the project's calls.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Xml;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Robotics.PhysicalModel.Proxy;
+using Microsoft.Robotics.Simulation.Engine;
 using W3C.Soap;
 
 namespace Microsoft.Robotics.Services.WebCam.Proxy
@@ -112,12 +115,25 @@ namespace Microsoft.Robotics.Services.WebCam.Proxy
         [ServicePort("/webcam", AllowMultipleInstances = true)]
         WebCamOperations _mainPort = new WebCamOperations();
 
+        string _cameraName;
+        bool _given;
+
         public WebCamService(DsspServiceCreationPort creationPort) : base(creationPort)
         {
             _state.Width = DefaultWidth;
             _state.Height = DefaultHeight;
             _state.Frame = new byte[DefaultWidth * DefaultHeight * 3];
             _state.TimeStamp = DateTime.Now;
+        }
+
+        protected override void Start()
+        {
+            base.Start();
+            PartnerType entity = FindPartner(new XmlQualifiedName("Entity"), ServiceInfo.PartnerList);
+            if (entity != null && entity.Service != null)
+            {
+                _cameraName = new Uri(entity.Service).AbsolutePath.Trim('/');
+            }
         }
 
         [ServiceHandler(ServiceHandlerBehavior.Exclusive)]
@@ -130,6 +146,7 @@ namespace Microsoft.Robotics.Services.WebCam.Proxy
                 return;
             }
             _state = frame;
+            _given = true;
             update.ResponsePort.Post(DefaultUpdateResponseType.Instance);
             SendNotification<UpdateFrame>(_submgrPort, update);
         }
@@ -137,6 +154,16 @@ namespace Microsoft.Robotics.Services.WebCam.Proxy
         [ServiceHandler(ServiceHandlerBehavior.Concurrent)]
         public void QueryFrameHandler(QueryFrame query)
         {
+            CameraEntity camera = _cameraName == null ? null : SimulationEngine.Find(_cameraName) as CameraEntity;
+            if (camera != null && !_given && (_state.Width != camera.ViewSizeX || _state.Height != camera.ViewSizeY))
+            {
+                WebCamState blank = new WebCamState();
+                blank.Width = camera.ViewSizeX;
+                blank.Height = camera.ViewSizeY;
+                blank.Frame = new byte[blank.Width * blank.Height * 3];
+                blank.TimeStamp = DateTime.Now;
+                _state = blank;
+            }
             WebCamState state = _state;
             int width = query.Body.Size.X >= 1 ? (int)query.Body.Size.X : state.Width;
             int height = query.Body.Size.Y >= 1 ? (int)query.Body.Size.Y : state.Height;

@@ -29,9 +29,10 @@ namespace Microsoft.Dss.Core.Attributes
         public int Order { get; set; }
     }
 
-    [AttributeUsage(AttributeTargets.Constructor, AllowMultiple = false)]
+    [AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
     public sealed class DataMemberConstructorAttribute : Attribute
     {
+        public int Order { get; set; }
     }
 
     /// <summary>Marks the service's main operations port.</summary>

@@ -42,7 +42,7 @@ namespace Microsoft.Dss.Core
     {
         DssOperationsPortMetadata[] _metadata = new DssOperationsPortMetadata[0];
 
-        protected void Initialize(DssOperationsPortMetadata[] metadata)
+        protected void Initialize(params DssOperationsPortMetadata[] metadata)
         {
             _metadata = metadata;
         }

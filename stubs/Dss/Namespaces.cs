@@ -25,7 +25,7 @@ namespace Microsoft.Dss.Core.Environment
     {
         public static string Bin
         {
-            get { return System.IO.Path.GetDirectoryName(typeof(NodeFolders).Assembly.Location); }
+            get { return System.IO.Path.GetDirectoryName(new System.Uri(typeof(NodeFolders).Assembly.CodeBase).LocalPath); }
         }
     }
 }

@@ -279,6 +279,10 @@ namespace Microsoft.Dss.Hosting
                     new SubscriptionManager(this, port, new DispatcherQueue("SubscriptionManager", Dispatcher));
                     field.SetValue(service, port);
                 }
+                else if (Attribute.IsDefined(field, typeof(EmbeddedResourceAttribute)))
+                {
+                    field.SetValue(service, WriteMedia(type.Assembly, ((EmbeddedResourceAttribute)Attribute.GetCustomAttribute(field, typeof(EmbeddedResourceAttribute))).Resource));
+                }
             }
             foreach (FieldInfo field in fields)
             {
@@ -318,6 +322,25 @@ namespace Microsoft.Dss.Hosting
                     }
                 }
             }
+        }
+
+        /// <summary>Writes the assembly's resource of this name to the media folder; gives its file name.</summary>
+        string WriteMedia(Assembly assembly, string name)
+        {
+            string resource = Array.Find(assembly.GetManifestResourceNames(), delegate(string found) { return found == name || found.EndsWith("." + name); });
+            if (resource == null)
+            {
+                Console.Error.WriteLine("DssNode: {0} has no resource {1}", assembly.GetName().Name, name);
+                return null;
+            }
+            string media = Path.Combine(Directory, "media");
+            System.IO.Directory.CreateDirectory(media);
+            using (Stream input = assembly.GetManifestResourceStream(resource))
+            using (FileStream output = File.Create(Path.Combine(media, name)))
+            {
+                input.CopyTo(output);
+            }
+            return name;
         }
 
         static PartnerType FindEntry(List<PartnerType> partners, string name)

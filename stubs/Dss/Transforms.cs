@@ -2,12 +2,16 @@
 // project's transform assemblies register (proxy type <-> service type). Written from the project's calls.
 using System;
 using System.Collections.Generic;
+using Microsoft.Dss.Core.Attributes;
 
-namespace Microsoft.Dss.Core.Transforms
+namespace Microsoft.Dss.Core.Attributes
 {
     /// <summary>Turns an object of one type into its counterpart of the other side.</summary>
     public delegate object Transform(object transformFrom);
+}
 
+namespace Microsoft.Dss.Core.Transforms
+{
     public class TransformBase
     {
         static readonly Dictionary<Type, Transform> _transforms = new Dictionary<Type, Transform>();

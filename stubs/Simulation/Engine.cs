@@ -53,7 +53,7 @@ namespace Microsoft.Robotics.Simulation.Engine
     {
         public static string MediaDirectory
         {
-            get { return Path.Combine(Path.GetDirectoryName(typeof(PathManager).Assembly.Location), "media"); }
+            get { return Path.Combine(Path.GetDirectoryName(new Uri(typeof(PathManager).Assembly.CodeBase).LocalPath), "media"); }
         }
 
         public static string GetFullPathForMediaFile(string file)

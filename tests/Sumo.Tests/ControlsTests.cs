@@ -102,8 +102,8 @@ namespace Sumo.Tests
             reading.RawMeasurement = 0.75;
             _dashboard.Node.Forwarder<analog.AnalogSensorOperations>("http://localhost/analogsensor/example").Post(new analog.Replace(reading));
 
-            Runtime.Until(() => Pixel(bar, 140, 2) == filled.ToArgb(), "the bar filled to 75 %");
-            Assert.NotEqual(filled.ToArgb(), Pixel(bar, 160, 2));
+            Runtime.Until(() => Runtime.Pixel(bar, 140, 2) == filled.ToArgb(), "the bar filled to 75 %");
+            Assert.NotEqual(filled.ToArgb(), Runtime.Pixel(bar, 160, 2));
         }
 
         [Fact]
@@ -201,23 +201,11 @@ namespace Sumo.Tests
         {
             AbstractAnalogBox box = Runtime.OnUi(() => new AbstractAnalogBox { MinValue = 100, MaxValue = 200, Size = new Size(20, 20) });
             Runtime.OnUi(() => box.SetValue(50));
-            Assert.Equal(Color.Black.ToArgb(), Pixel(box, 10, 10));
+            Assert.Equal(Color.Black.ToArgb(), Runtime.Pixel(box, 10, 10));
             Runtime.OnUi(() => box.SetValue(150));
-            Assert.Equal(Color.FromArgb(127, 127, 127).ToArgb(), Pixel(box, 10, 10));
+            Assert.Equal(Color.FromArgb(127, 127, 127).ToArgb(), Runtime.Pixel(box, 10, 10));
             Runtime.OnUi(() => box.SetValue(900));
-            Assert.Equal(Color.White.ToArgb(), Pixel(box, 10, 10));
-        }
-
-        static int Pixel(Control control, int x, int y)
-        {
-            return Runtime.OnUi(() =>
-            {
-                using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
-                {
-                    control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
-                    return bitmap.GetPixel(x, y).ToArgb();
-                }
-            });
+            Assert.Equal(Color.White.ToArgb(), Runtime.Pixel(box, 10, 10));
         }
     }
 }

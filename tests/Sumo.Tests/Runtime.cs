@@ -1,6 +1,8 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using Microsoft.Ccr.Adapters.WinForms;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Hosting;
@@ -79,6 +81,19 @@ namespace Sumo.Tests
                 throw new Exception("on the UI thread", error);
             }
             return result;
+        }
+
+        /// <summary>The colour of a pixel of the control as it draws itself.</summary>
+        public static int Pixel(Control control, int x, int y)
+        {
+            return OnUi(() =>
+            {
+                using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
+                {
+                    control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
+                    return bitmap.GetPixel(x, y).ToArgb();
+                }
+            });
         }
     }
 }

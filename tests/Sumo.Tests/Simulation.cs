@@ -18,7 +18,7 @@ namespace Sumo.Tests
     }
 
     /// <summary>A node with the simulation engine service; disposing it drops the node and so ends the world.</summary>
-    sealed class SimulationNode : IDisposable
+    public sealed class SimulationNode : IDisposable
     {
         public SimulationNode()
         {

@@ -82,7 +82,7 @@ namespace Microsoft.Robotics.RalvaVex.Sumo
 		[EmbeddedResource("color_sumowall1.dds")]
 		private string _color_sumowall1;
 
-		[EmbeddedResource("color_sumowall2_dds")]
+		[EmbeddedResource("color_sumowall2.dds")]
 		private string _color_sumowall2;
 
 		[EmbeddedResource("color_sumowood1.dds")]

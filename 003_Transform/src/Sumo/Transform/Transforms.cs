@@ -120,7 +120,7 @@ namespace Dss.Transforms.TransformMicrosoft
         {
             Microsoft.Robotics.RalvaVex.Sumo.PushButtonRequest result = new Microsoft.Robotics.RalvaVex.Sumo.PushButtonRequest();
             Microsoft.Robotics.RalvaVex.Sumo.Proxy.PushButtonRequest source = ((Microsoft.Robotics.RalvaVex.Sumo.Proxy.PushButtonRequest)(transformFrom));
-            result.Button = source.Button;
+            result.Button = (Microsoft.Robotics.RalvaVex.Sumo.Button)source.Button;
             return result;
         }
         
@@ -128,7 +128,7 @@ namespace Dss.Transforms.TransformMicrosoft
         {
             Microsoft.Robotics.RalvaVex.Sumo.Proxy.PushButtonRequest result = new Microsoft.Robotics.RalvaVex.Sumo.Proxy.PushButtonRequest();
             Microsoft.Robotics.RalvaVex.Sumo.PushButtonRequest source = ((Microsoft.Robotics.RalvaVex.Sumo.PushButtonRequest)(transformFrom));
-            result.Button = source.Button;
+            result.Button = (Microsoft.Robotics.RalvaVex.Sumo.Proxy.Button)source.Button;
             return result;
         }
         
@@ -219,7 +219,7 @@ namespace Dss.Transforms.TransformMicrosoft
         {
             Microsoft.Robotics.RalvaVex.Sumo.SumoIRSensor result = new Microsoft.Robotics.RalvaVex.Sumo.SumoIRSensor();
             Microsoft.Robotics.RalvaVex.Sumo.Proxy.SumoIRSensor source = ((Microsoft.Robotics.RalvaVex.Sumo.Proxy.SumoIRSensor)(transformFrom));
-            result.WhichOne = source.WhichOne;
+            result.WhichOne = (Microsoft.Robotics.RalvaVex.Sumo.SumoIRSensor.Which)source.WhichOne;
             result.IRValue = source.IRValue;
             ((Microsoft.Robotics.Simulation.Engine.VisualEntity)(result)).Flags = ((Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity)(source)).Flags;
             ((Microsoft.Robotics.Simulation.Engine.VisualEntity)(result)).ChildCount = ((Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity)(source)).ChildCount;
@@ -251,7 +251,7 @@ namespace Dss.Transforms.TransformMicrosoft
         {
             Microsoft.Robotics.RalvaVex.Sumo.Proxy.SumoIRSensor result = new Microsoft.Robotics.RalvaVex.Sumo.Proxy.SumoIRSensor();
             Microsoft.Robotics.RalvaVex.Sumo.SumoIRSensor source = ((Microsoft.Robotics.RalvaVex.Sumo.SumoIRSensor)(transformFrom));
-            result.WhichOne = source.WhichOne;
+            result.WhichOne = (Microsoft.Robotics.RalvaVex.Sumo.Proxy.SumoIRSensor.Which)source.WhichOne;
             result.IRValue = source.IRValue;
             ((Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity)(result)).Flags = ((Microsoft.Robotics.Simulation.Engine.VisualEntity)(source)).Flags;
             ((Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity)(result)).ChildCount = ((Microsoft.Robotics.Simulation.Engine.VisualEntity)(source)).ChildCount;

@@ -87,6 +87,71 @@ namespace Microsoft.Robotics.RalvaVex.Sumo
         { }
     }
     /// <summary>
+    /// Subscribe Service Operation
+    /// </summary>
+    public class Subscribe : Subscribe<SubscribeRequestType, PortSet<SubscribeResponseType, Fault>>
+    {
+        /// <summary>
+        /// Creates a new instance of type Subscribe.
+        /// </summary>
+        public Subscribe()
+            : base()
+        {
+        }
+    }
+    /// <summary>
+    /// Reset Service Operation: puts the robots back on their flags, disarmed
+    /// </summary>
+    public class Reset : Update<ResetRequest, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        /// <summary>
+        /// Creates a new instance of type Reset.
+        /// </summary>
+        public Reset()
+            : base()
+        {
+        }
+    }
+    /// <summary>
+    /// Arm Service Operation: robots leaving the ring are reported from now on
+    /// </summary>
+    public class Arm : Update<ArmRequest, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        /// <summary>
+        /// Creates a new instance of type Arm.
+        /// </summary>
+        public Arm()
+            : base()
+        {
+        }
+    }
+    /// <summary>
+    /// Start Recording Service Operation
+    /// </summary>
+    public class StartRecording : Update<StartRecordingRequest, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        /// <summary>
+        /// Creates a new instance of type StartRecording.
+        /// </summary>
+        public StartRecording()
+            : base()
+        {
+        }
+    }
+    /// <summary>
+    /// Stop Recording Service Operation
+    /// </summary>
+    public class StopRecording : Update<StopRecordingRequest, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        /// <summary>
+        /// Creates a new instance of type StopRecording.
+        /// </summary>
+        public StopRecording()
+            : base()
+        {
+        }
+    }
+    /// <summary>
     /// Requests that recording of the simulation begin.
     /// </summary>
     [DataContract]

@@ -9,6 +9,6 @@ namespace Microsoft.Robotics.RalvaVex.Sumo
         /// <summary>
         /// The DSS Contract Identifier for Sumo
         /// </summary>
-        public const string Identifier = "http://www.contest.example/environments/2009/04/sumo.html";
+        public const string Identifier = "http://www.robochamps.com/environments/2009/04/sumo.html";
     }
 }
