@@ -28,7 +28,7 @@ namespace Microsoft.Robotics.RalvaVex.SumoReferee.WebService {
         /// <remarks/>
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/SubmitChallengeDataHttpGet/SubmitRequest", ReplyAction="http://tempuri.org/SubmitChallengeDataHttpGet/SubmitResponse")]
-        SubmitResponse Submit(Microsoft.Robotics.RalvaVex.SumoReferee.WebService.a.SubmitRequest request);
+        SubmitResponse Submit(Microsoft.Robotics.RalvaVex.SumoReferee.WebService.SubmitRequest request);
     }
 }
 namespace Microsoft.Robotics.RalvaVex.SumoReferee.WebService.b {

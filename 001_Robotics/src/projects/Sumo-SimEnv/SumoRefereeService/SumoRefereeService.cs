@@ -511,7 +511,7 @@ namespace Microsoft.Robotics.RalvaVex.SumoReferee
 
             // Light button 1:
             yield return Arbiter.Choice(
-                _environment.PushButton(Button.One),
+                _environment.PushButton(Button.Play),
                 delegate(DefaultSubmitResponseType ms) { },
                 CommonFailureHandler);
 
@@ -526,7 +526,7 @@ namespace Microsoft.Robotics.RalvaVex.SumoReferee
 
             // Push button 2:
             yield return Arbiter.Choice(
-                _environment.PushButton(Button.Zero),
+                _environment.PushButton(Button.None),
                 delegate(DefaultSubmitResponseType ms) { },
                 CommonFailureHandler);
 
@@ -539,7 +539,7 @@ namespace Microsoft.Robotics.RalvaVex.SumoReferee
         public IEnumerator<ITask> EndRoundHandler(EndRound endRound)
         {
             // Light button 3:
-            _environment.PushButton(Button.Two);
+            _environment.PushButton(Button.Advance);
 
             // Signal end of round
             _endRoundPort.Post(EmptyValue.SharedInstance);
@@ -553,7 +553,7 @@ namespace Microsoft.Robotics.RalvaVex.SumoReferee
 
             // Push button 2:
             yield return Arbiter.Choice(
-                _environment.PushButton(Button.Zero),
+                _environment.PushButton(Button.None),
                 delegate(DefaultSubmitResponseType ms) { },
                 CommonFailureHandler);
 
