@@ -186,12 +186,6 @@ namespace FMOD
             return RESULT.OK;
         }
 
-        public RESULT setPaused(bool paused)
-        {
-            Paused = paused;
-            return RESULT.OK;
-        }
-
         public RESULT set3DAttributes(ref VECTOR position, ref VECTOR velocity)
         {
             Position = position;

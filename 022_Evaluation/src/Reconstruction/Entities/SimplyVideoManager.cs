@@ -108,5 +108,14 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
 
             base.Update(update);
         }
+
+        /// <summary>
+        /// The world ends: the next world gets a manager of its own
+        /// </summary>
+        public override void Dispose()
+        {
+            instance = null;
+            base.Dispose();
+        }
     }
 }

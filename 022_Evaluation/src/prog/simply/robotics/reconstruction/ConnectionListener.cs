@@ -24,8 +24,11 @@ namespace EvdeMex.Robotics.Reconstruction.Network
 
 
             _listener = new TcpListener(IPAddress.Any, 23846);
+            new System.Threading.Thread(Listen) { IsBackground = true }.Start();
+        }
 
-
+        void Listen()
+        {
             while (true == _run)
             {
                 _listener.Start();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using MRP = Microsoft.Robotics.PhysicalModel;
 using Microsoft.Robotics.Simulation.Engine;
 using xna = Microsoft.Xna.Framework;
@@ -9,6 +10,9 @@ namespace EvdeMex.Robotics.Reconstruction.Scripting
     internal partial class SimplyMovableElement
     {
         #region Code for passed commands
+        // what each running command has done so far: seconds, or metres for forward_meters
+        private Dictionary<ScriptCommand, float> _done = new Dictionary<ScriptCommand, float>();
+
         /// <summary>
         /// Carries out one frame of a script command on the element's entity.
         /// Answers true when the command is finished.
@@ -18,19 +22,19 @@ namespace EvdeMex.Robotics.Reconstruction.Scripting
             switch (cmd.command)
             {
                 case "forward_seconds":
-                    MoveForward(_linearSpeed * (Math.Min(_elapsed, cmd.fparams[0]) - (_elapsed - elapsed)));
-                    return _elapsed >= cmd.fparams[0];
+                    MoveForward(_linearSpeed * Advance(cmd, elapsed, cmd.fparams[0]));
+                    return Finished(cmd, cmd.fparams[0]);
 
                 case "forward_meters":
-                    float done = _linearSpeed * (_elapsed - elapsed);
-                    MoveForward(Math.Min(_linearSpeed * elapsed, cmd.fparams[0] - done));
-                    return _linearSpeed * _elapsed >= cmd.fparams[0];
+                    MoveForward(Advance(cmd, _linearSpeed * elapsed, cmd.fparams[0]));
+                    return Finished(cmd, cmd.fparams[0]);
 
                 case "forward_to":
                     return ForwardTo(cmd.strparams[0], cmd.strparams.Count > 1 && cmd.strparams[1] == "true", elapsed);
 
                 case "wait":
-                    return _elapsed >= cmd.fparams[0];
+                    Advance(cmd, elapsed, cmd.fparams[0]);
+                    return Finished(cmd, cmd.fparams[0]);
 
                 case "turn":
                     Turn(_ent, cmd.fparams[0]);
@@ -38,8 +42,8 @@ namespace EvdeMex.Robotics.Reconstruction.Scripting
 
                 case "turn_seconds":
                     float seconds = cmd.fparams[0];
-                    Turn(_ent, cmd.fparams[1] * (Math.Min(_elapsed, seconds) - (_elapsed - elapsed)) / seconds);
-                    return _elapsed >= seconds;
+                    Turn(_ent, seconds > 0 ? cmd.fparams[1] * Advance(cmd, elapsed, seconds) / seconds : cmd.fparams[1]);
+                    return Finished(cmd, seconds);
 
                 case "set_linear_speed":
                     _linearSpeed = cmd.fparams[0];
@@ -68,14 +72,39 @@ namespace EvdeMex.Robotics.Reconstruction.Scripting
         }
 
         /// <summary>
+        /// Adds a step to what the command has done, without passing its total; answers the part of the step taken
+        /// </summary>
+        float Advance(ScriptCommand cmd, float step, float total)
+        {
+            float done;
+            _done.TryGetValue(cmd, out done);
+            step = Math.Min(step, total - done);
+            _done[cmd] = done + step;
+            return step;
+        }
+
+        /// <summary>
+        /// Answers true, and forgets the command, once it has done its total
+        /// </summary>
+        bool Finished(ScriptCommand cmd, float total)
+        {
+            float done;
+            _done.TryGetValue(cmd, out done);
+            if (done < total)
+            {
+                return false;
+            }
+
+            _done.Remove(cmd);
+            return true;
+        }
+
+        /// <summary>
         /// Moves the entity along the direction it faces
         /// </summary>
         void MoveForward(float meters)
         {
-            if (meters > 0)
-            {
-                _ent.Position += Forward(_ent) * meters;
-            }
+            _ent.Position += Forward(_ent) * meters;
         }
 
         /// <summary>

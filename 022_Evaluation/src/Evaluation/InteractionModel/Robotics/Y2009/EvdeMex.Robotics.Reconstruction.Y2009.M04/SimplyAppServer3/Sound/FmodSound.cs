@@ -35,6 +35,15 @@ namespace EvdeMex.Robotics.Reconstruction.Sound
 			get { return _channel; }
 		}
 		
+		/// <summary>
+		/// Where a 3D sound plays; Update gives it to its channel
+		/// </summary>
+		public FMOD.VECTOR Position
+		{
+			get { return _position; }
+			set { _position = value; }
+		}
+		
 		public void SetLoop( bool loop )
 		{
 			FMOD.MODE mode = ( _is3D ? FMOD.MODE._3D : FMOD.MODE._2D ) | ( loop ? FMOD.MODE.LOOP_NORMAL : FMOD.MODE.LOOP_OFF );
