@@ -44,3 +44,12 @@ namespace Microsoft.Dss.Services.Subscriptions
     /// <summary>The kinds of subscription a service accepts.</summary>
     public enum SubscriptionKind { Notifications, Replace }
 }
+
+namespace Microsoft.Dss.ServiceModel.Dss
+{
+    /// <summary>The version of the service model.</summary>
+    public static class ServiceModelVersion
+    {
+        public const string Current = "2.0";
+    }
+}

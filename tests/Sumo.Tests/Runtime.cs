@@ -31,7 +31,12 @@ namespace Sumo.Tests
 
         public static void Until(Func<bool> condition, string what)
         {
-            DateTime end = DateTime.Now.AddSeconds(15);
+            Until(condition, what, 15);
+        }
+
+        public static void Until(Func<bool> condition, string what, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "timed out waiting for " + what);

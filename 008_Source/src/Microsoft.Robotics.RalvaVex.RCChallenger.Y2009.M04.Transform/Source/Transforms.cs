@@ -27,7 +27,7 @@ namespace Dss.Transforms.TransformMicrosoft
             Microsoft.Robotics.RalvaVex.RCChallenger.RCChallengerState transformTo = new Microsoft.Robotics.RalvaVex.RCChallenger.RCChallengerState();
             Microsoft.Robotics.RalvaVex.RCChallenger.Proxy.RCChallengerState v0;
             v0 = ((Microsoft.Robotics.RalvaVex.RCChallenger.Proxy.RCChallengerState)(transformFrom));
-            transformTo.@State = v0.@State;
+            transformTo.@State = (Microsoft.Robotics.RalvaVex.RCChallenger.SumoState)v0.@State;
             transformTo.@LastImage = v0.@LastImage;
             if ((v0.@ImageResult != null))
             {
@@ -57,7 +57,7 @@ namespace Dss.Transforms.TransformMicrosoft
             Microsoft.Robotics.RalvaVex.RCChallenger.Proxy.RCChallengerState transformTo = new Microsoft.Robotics.RalvaVex.RCChallenger.Proxy.RCChallengerState();
             Microsoft.Robotics.RalvaVex.RCChallenger.RCChallengerState v0;
             v0 = ((Microsoft.Robotics.RalvaVex.RCChallenger.RCChallengerState)(transformFrom));
-            transformTo.@State = v0.@State;
+            transformTo.@State = (Microsoft.Robotics.RalvaVex.RCChallenger.Proxy.SumoState)v0.@State;
             transformTo.@LastImage = v0.@LastImage;
             Microsoft.Robotics.RalvaVex.RCChallenger.ImageProcessResult v1;
             v1 = v0.@ImageResult;

@@ -1,5 +1,6 @@
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.ServiceModel.Dssp;
+using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.Core.DsspHttp;
 using W3C.Soap;
 
