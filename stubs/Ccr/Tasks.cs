@@ -12,6 +12,7 @@ namespace Microsoft.Ccr.Core
     public delegate void Handler<T0, T1>(T0 parameter0, T1 parameter1);
     public delegate IEnumerator<ITask> IteratorHandler();
     public delegate IEnumerator<ITask> IteratorHandler<T0>(T0 parameter0);
+    public delegate IEnumerator<ITask> IteratorHandler<T0, T1>(T0 parameter0, T1 parameter1);
 
     /// <summary>A unit of work. Executing it may give an iterator that the queue then drives.</summary>
     public interface ITask
@@ -63,6 +64,15 @@ namespace Microsoft.Ccr.Core
         readonly T0 _p0;
         public IterativeTask(T0 parameter0, IteratorHandler<T0> handler) { _p0 = parameter0; _handler = handler; }
         public override IEnumerator<ITask> Execute() { return _handler(_p0); }
+    }
+
+    public class IterativeTask<T0, T1> : TaskCommon
+    {
+        readonly IteratorHandler<T0, T1> _handler;
+        readonly T0 _p0;
+        readonly T1 _p1;
+        public IterativeTask(T0 parameter0, T1 parameter1, IteratorHandler<T0, T1> handler) { _p0 = parameter0; _p1 = parameter1; _handler = handler; }
+        public override IEnumerator<ITask> Execute() { return _handler(_p0, _p1); }
     }
 
     /// <summary>A pool of worker threads (the process thread pool).</summary>

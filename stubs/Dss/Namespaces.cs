@@ -39,6 +39,21 @@ namespace Microsoft.Dss.Runtime
     }
 }
 
+namespace Microsoft.Dss.ServiceModel.Dssp.Attributes
+{
+    /// <summary>Names the DSSP verb an operation type carries.</summary>
+    [System.AttributeUsage(System.AttributeTargets.Class)]
+    public sealed class DsspVerbAttribute : System.Attribute
+    {
+        public DsspVerbAttribute(string verb)
+        {
+            Verb = verb;
+        }
+
+        public string Verb { get; private set; }
+    }
+}
+
 namespace Microsoft.Dss.Services.Subscriptions
 {
     /// <summary>The kinds of subscription a service accepts.</summary>

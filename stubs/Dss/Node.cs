@@ -262,6 +262,7 @@ namespace Microsoft.Dss.Hosting
             }
 
             ServiceInfoType info = new ServiceInfoType(contract, BaseUri + path);
+            info.AliasList.Add(info.Service);
             service.ServiceInfo = info;
             foreach (FieldInfo field in fields)
             {

@@ -289,6 +289,11 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
         {
             _taskQueue.Enqueue(new IterativeTask<T0>(parameter0, handler));
         }
+
+        protected void SpawnIterator<T0, T1>(T0 parameter0, T1 parameter1, IteratorHandler<T0, T1> handler)
+        {
+            _taskQueue.Enqueue(new IterativeTask<T0, T1>(parameter0, parameter1, handler));
+        }
         #endregion
 
         #region Subscriptions

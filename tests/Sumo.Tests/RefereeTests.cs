@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Hosting;
 using Microsoft.Dss.ServiceModel.Dssp;
+using Microsoft.Robotics.RalvaVex.SumoDashboard;
 using W3C.Soap;
 using Xunit;
 using analog = Microsoft.Robotics.Services.AnalogSensor.Proxy;
@@ -21,10 +23,17 @@ namespace Sumo.Tests
             Referee = Node.Forwarder<referee.SumoRefereeOperations>(Node.Query(new ServiceInfoType(referee.Contract.Identifier))[0].Service);
             Runtime.Until(() => Runtime.Answer(Referee.Get()).Slots != null, "the referee's slots");
             SimulationNode.Entity("SumoBot2");
+            _engine = Node.Query(new ServiceInfoType(Microsoft.Robotics.Simulation.Engine.Proxy.Contract.Identifier))[0].Service;
+            MainForm dashboard = null;
+            Runtime.Until(() => (dashboard = Runtime.OnUi(() => Application.OpenForms.OfType<MainForm>().SingleOrDefault())) != null, "the dashboard");
+            Dashboard = dashboard;
         }
+
+        readonly string _engine;
 
         public DssNode Node { get; private set; }
         public referee.SumoRefereeOperations Referee { get; private set; }
+        public MainForm Dashboard { get; private set; }
 
         public static string FaultText<T>(PortSet<T, Fault> answer)
         {
@@ -33,11 +42,12 @@ namespace Sumo.Tests
             return fault.Reason[0].Value;
         }
 
+        /// <summary>Drops the node and closes its dashboard, as the process's end would.</summary>
         public void Dispose()
         {
-            string engine = Node.Query(new ServiceInfoType(Microsoft.Robotics.Simulation.Engine.Proxy.Contract.Identifier))[0].Service;
             Node.Shutdown();
-            Runtime.Until(() => Node.Find(engine) == null, "the engine to end");
+            Runtime.OnUi(() => { if (!Dashboard.IsDisposed) Dashboard.Close(); });
+            Runtime.Until(() => Node.Find(_engine) == null, "the engine to end");
         }
     }
 

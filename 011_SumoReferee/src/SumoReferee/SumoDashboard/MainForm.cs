@@ -103,6 +103,17 @@ namespace Microsoft.Robotics.RalvaVex.SumoDashboard
         }
 
         /// <summary>
+        /// OnEndMatch
+        /// </summary>
+        /// <param name="endMatch"></param>
+        public void OnEndMatch(EndMatch endMatch)
+        {
+            _announceLabel.Text = String.Format("The match is over !");
+            _startButton.Enabled = true;
+            _qualifyButton.Enabled = true;
+        }
+
+        /// <summary>
         /// OnStartMatchError
         /// </summary>
         /// <param name="fault"></param>
