@@ -81,7 +81,6 @@ namespace Microsoft.Xna.Framework.Audio
 
         public string Name { get; private set; }
         public bool IsPlaying { get { return _playing && !_engine.IsDisposed; } }
-        public bool IsStopped { get { return !IsPlaying; } }
 
         /// <summary>Where the last Apply3D placed the sound, relative to its listener.</summary>
         public Vector3 RelativePosition { get; private set; }

@@ -218,15 +218,6 @@ namespace Microsoft.Xna.Framework
             return CreateTranslation(position.X, position.Y, position.Z);
         }
 
-        public static Matrix CreateScale(Vector3 scale)
-        {
-            Matrix m = Identity;
-            m.M11 = scale.X;
-            m.M22 = scale.Y;
-            m.M33 = scale.Z;
-            return m;
-        }
-
         public static Matrix CreateFromQuaternion(Quaternion q)
         {
             Matrix m = Identity;
