@@ -110,7 +110,7 @@ namespace Microsoft.Robotics.Services.WebCam.Proxy
         const int DefaultHeight = 240;
 
         [ServiceState]
-        WebCamState _state = new WebCamState();
+        WebCamState _state = Blank(DefaultWidth, DefaultHeight);
 
         [ServicePort("/webcam", AllowMultipleInstances = true)]
         WebCamOperations _mainPort = new WebCamOperations();
@@ -120,10 +120,17 @@ namespace Microsoft.Robotics.Services.WebCam.Proxy
 
         public WebCamService(DsspServiceCreationPort creationPort) : base(creationPort)
         {
-            _state.Width = DefaultWidth;
-            _state.Height = DefaultHeight;
-            _state.Frame = new byte[DefaultWidth * DefaultHeight * 3];
-            _state.TimeStamp = DateTime.Now;
+        }
+
+        /// <summary>A black frame of this size, taken now.</summary>
+        static WebCamState Blank(int width, int height)
+        {
+            WebCamState blank = new WebCamState();
+            blank.Width = width;
+            blank.Height = height;
+            blank.Frame = new byte[width * height * 3];
+            blank.TimeStamp = DateTime.Now;
+            return blank;
         }
 
         protected override void Start()
@@ -157,12 +164,7 @@ namespace Microsoft.Robotics.Services.WebCam.Proxy
             CameraEntity camera = _cameraName == null ? null : SimulationEngine.Find(_cameraName) as CameraEntity;
             if (camera != null && !_given && (_state.Width != camera.ViewSizeX || _state.Height != camera.ViewSizeY))
             {
-                WebCamState blank = new WebCamState();
-                blank.Width = camera.ViewSizeX;
-                blank.Height = camera.ViewSizeY;
-                blank.Frame = new byte[blank.Width * blank.Height * 3];
-                blank.TimeStamp = DateTime.Now;
-                _state = blank;
+                _state = Blank(camera.ViewSizeX, camera.ViewSizeY);
             }
             WebCamState state = _state;
             int width = query.Body.Size.X >= 1 ? (int)query.Body.Size.X : state.Width;

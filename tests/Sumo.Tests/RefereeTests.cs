@@ -35,13 +35,6 @@ namespace Sumo.Tests
         public referee.SumoRefereeOperations Referee { get; private set; }
         public MainForm Dashboard { get; private set; }
 
-        public static string FaultText<T>(PortSet<T, Fault> answer)
-        {
-            Fault fault = null;
-            Runtime.Until(() => (fault = answer.P1.Test()) != null, "a fault");
-            return fault.Reason[0].Value;
-        }
-
         /// <summary>Drops the node and closes its dashboard, as the process's end would.</summary>
         public void Dispose()
         {
@@ -109,27 +102,27 @@ namespace Sumo.Tests
         [Fact]
         public void RegisterPlayersChecksTheManifests()
         {
-            Assert.Equal("You must provide player manifest for each slot", ChallengeFixture.FaultText(_challenge.Referee.RegisterPlayers(new[] { "one" })));
+            Assert.Equal("You must provide player manifest for each slot", Runtime.FaultText(_challenge.Referee.RegisterPlayers(new[] { "one" })));
             string missing = _challenge.Node.BaseUri + "/mountpoint/Players/None/None.manifest.xml";
-            Assert.Equal("Unable to find player manifest : " + missing, ChallengeFixture.FaultText(_challenge.Referee.RegisterPlayers(new[] { missing, missing })));
+            Assert.Equal("Unable to find player manifest : " + missing, Runtime.FaultText(_challenge.Referee.RegisterPlayers(new[] { missing, missing })));
         }
 
         [Fact]
         public void APlayerThatNoSlotStartedIsRefused()
         {
             Assert.Equal("No slot available for this player",
-                ChallengeFixture.FaultText(_challenge.Referee.PlayerAnnounce("Stranger", null, null, new byte[0], _challenge.Node.BaseUri + "/stranger")));
+                Runtime.FaultText(_challenge.Referee.PlayerAnnounce("Stranger", null, null, new byte[0], _challenge.Node.BaseUri + "/stranger")));
         }
 
         [Fact]
         public void AMatchNeedsTwoPlayersAndAQualificationPlayer2sApiKey()
         {
             string missing = _challenge.Node.BaseUri + "/mountpoint/Players/None/None.manifest.xml";
-            ChallengeFixture.FaultText(_challenge.Referee.RegisterPlayers(new[] { missing, missing }));
-            Assert.Equal("Not enough players to start the match", ChallengeFixture.FaultText(_challenge.Referee.StartMatch(false)));
+            Runtime.FaultText(_challenge.Referee.RegisterPlayers(new[] { missing, missing }));
+            Assert.Equal("Not enough players to start the match", Runtime.FaultText(_challenge.Referee.StartMatch(false)));
 
             AnnounceTwoPlayers(null);
-            Assert.Equal("Player2 API Key is not provided", ChallengeFixture.FaultText(_challenge.Referee.StartMatch(true)));
+            Assert.Equal("Player2 API Key is not provided", Runtime.FaultText(_challenge.Referee.StartMatch(true)));
         }
     }
 }

@@ -57,6 +57,14 @@ namespace Sumo.Tests
             return (T)answer;
         }
 
+        /// <summary>Waits for an operation to fail; gives the fault's reason.</summary>
+        public static string FaultText<T>(PortSet<T, Fault> port)
+        {
+            Fault fault = null;
+            Until(() => (fault = port.P1.Test()) != null, "a fault");
+            return fault.Reason[0].Value;
+        }
+
         public static void OnUi(Action action)
         {
             OnUi(() => { action(); return 0; });

@@ -77,13 +77,6 @@ namespace Sumo.Tests
             _arena.Reset();
         }
 
-        static string FaultText<T>(PortSet<T, Fault> answer)
-        {
-            Fault fault = null;
-            Runtime.Until(() => (fault = answer.P1.Test()) != null, "a fault");
-            return fault.Reason[0].Value;
-        }
-
         [Fact]
         public void StartBuildsTheArenaWithTwoRobotsOnTheirFlags()
         {
@@ -114,7 +107,7 @@ namespace Sumo.Tests
         public void ASecondArmIsAFault()
         {
             Runtime.Answer(_arena.Sumo.Arm());
-            Assert.Equal("Already armed !", FaultText(_arena.Sumo.Arm()));
+            Assert.Equal("Already armed !", Runtime.FaultText(_arena.Sumo.Arm()));
         }
 
         [Fact]
@@ -168,7 +161,7 @@ namespace Sumo.Tests
         [Fact]
         public void RecordingWritesTheNamedFile()
         {
-            Assert.Equal("No pending recording", FaultText(_arena.Sumo.StopRecording("none.plb")));
+            Assert.Equal("No pending recording", Runtime.FaultText(_arena.Sumo.StopRecording("none.plb")));
 
             string file = Path.Combine(Path.GetTempPath(), "sumo-test.plb");
             File.Delete(file);
@@ -182,7 +175,7 @@ namespace Sumo.Tests
         [Fact]
         public void RobotOutIsOnlyForNotification()
         {
-            Assert.Equal("Only for notification", FaultText(_arena.Sumo.RobotOut(new sumo.RobotOutRequest())));
+            Assert.Equal("Only for notification", Runtime.FaultText(_arena.Sumo.RobotOut(new sumo.RobotOutRequest())));
         }
 
         [Fact]
