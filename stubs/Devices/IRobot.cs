@@ -168,6 +168,10 @@ namespace Microsoft.Robotics.Services.IRobot.Lite.Proxy
 
         string _entityName;
 
+        /// <summary>Holds a token once the robot's sensors have been read: Get waits for it.</summary>
+        readonly Port<bool> _read = new Port<bool>();
+        bool _hasRead;
+
         public IRobotLiteService(DsspServiceCreationPort creationPort) : base(creationPort) { }
 
         protected override void Start()
@@ -181,6 +185,31 @@ namespace Microsoft.Robotics.Services.IRobot.Lite.Proxy
             }
             _entityName = new Uri(entity.Service).AbsolutePath.Trim('/');
             Activate(Arbiter.Receive(false, TimeoutPort(PollMilliseconds), Poll));
+        }
+
+        /// <summary>Answers the readings once the robot's sensors have been read, not the zeros of a robot not yet simulated.</summary>
+        [ServiceHandler(ServiceHandlerBehavior.Concurrent)]
+        public void GetHandler(Get get)
+        {
+            Activate(Arbiter.Receive(false, _read, delegate(bool read)
+            {
+                _read.Post(read);
+                get.ResponsePort.Post(_state);
+            }));
+        }
+
+        /// <summary>Subscribes, then sends the new subscriber the current readings, as a device service does.</summary>
+        [ServiceHandler(ServiceHandlerBehavior.Concurrent)]
+        public new void SubscribeHandler(Subscribe subscribe)
+        {
+            Activate(Arbiter.Choice(SubscribeHelper(_submgrPort, subscribe.Body, subscribe.ResponsePort),
+                delegate(SuccessResult success)
+                {
+                    RoombaState state = _state;
+                    SendNotificationToTarget<UpdateCliffDetail>(subscribe.Body.Subscriber, _submgrPort, new UpdateCliffDetail(state.CliffDetail));
+                    SendNotificationToTarget<UpdateBumpsCliffsAndWalls>(subscribe.Body.Subscriber, _submgrPort, new UpdateBumpsCliffsAndWalls(state.Sensors));
+                },
+                delegate(Exception failure) { }));
         }
 
         IRobotCreate Robot
@@ -236,6 +265,12 @@ namespace Microsoft.Robotics.Services.IRobot.Lite.Proxy
                 state.Pose = pose;
                 RoombaState previous = _state;
                 _state = state;
+                // the simulated robot's cliff signals are 0 until its cliff sensors have first set them
+                if (!_hasRead && cliff.CliffLeftSignal != 0 && cliff.CliffFrontLeftSignal != 0 && cliff.CliffFrontRightSignal != 0 && cliff.CliffRightSignal != 0)
+                {
+                    _hasRead = true;
+                    _read.Post(true);
+                }
                 if (cliff.CliffLeftSignal != previous.CliffDetail.CliffLeftSignal || cliff.CliffFrontLeftSignal != previous.CliffDetail.CliffFrontLeftSignal
                     || cliff.CliffFrontRightSignal != previous.CliffDetail.CliffFrontRightSignal || cliff.CliffRightSignal != previous.CliffDetail.CliffRightSignal)
                 {

@@ -123,13 +123,15 @@ namespace Sumo.Tests
             IRobotContactBox[] bumpers = Runtime.OnUi(() => panels.SelectMany(panel => panel.Controls.OfType<IRobotContactBox>()).ToArray());
             IRobotAnalogBox[][] cliffs = Runtime.OnUi(() => panels.Select(panel => panel.Controls.OfType<IRobotAnalogBox>().ToArray()).ToArray());
             Runtime.Until(() => Runtime.OnUi(() => bumpers.All(bumper => bumper.BackColor == Color.Lime)), "the four bumpers connected, released");
-            Runtime.Until(() => cliffs.SelectMany(cliff => cliff).All(cliff => Runtime.Pixel(cliff, 10, 10) != Color.White.ToArgb()), "the eight cliff sensors connected");
+            // from the start, the eight cliff sensors read the ring (212 on a 0..1200 box: grey)
+            int ring = Color.FromArgb(212 * 255 / 1200, 212 * 255 / 1200, 212 * 255 / 1200).ToArgb();
+            Runtime.Until(() => cliffs.SelectMany(cliff => cliff).All(cliff => Runtime.Pixel(cliff, 10, 10) == ring), "the eight cliff sensors reading the ring");
 
             // robot 2 leaves the ring: only the second panel's cliff sensors read the edge (1200, white)
             referee.Slot[] slots = Slots;
             DriveOut(slots[1]);
             Runtime.Until(() => cliffs[1].All(cliff => Runtime.Pixel(cliff, 10, 10) == Color.White.ToArgb()), "the second panel reading the edge");
-            Assert.All(cliffs[0], cliff => Assert.NotEqual(Color.White.ToArgb(), Runtime.Pixel(cliff, 10, 10)));
+            Assert.All(cliffs[0], cliff => Assert.Equal(ring, Runtime.Pixel(cliff, 10, 10)));
 
             // a frame given to each slot's camera shows in its panel
             Color[] colors = { Color.Red, Color.Blue };
