@@ -76,7 +76,7 @@ namespace Microsoft.Ccr.Core
     }
 
     /// <summary>A pool of worker threads (the process thread pool).</summary>
-    public class Dispatcher : IDisposable
+    public class Dispatcher
     {
         public Dispatcher() : this(0, "Dispatcher") { }
         public Dispatcher(int threadCount, string threadPoolName)
@@ -90,7 +90,6 @@ namespace Microsoft.Ccr.Core
             }
         }
         public string Name { get; private set; }
-        public void Dispose() { }
     }
 
     /// <summary>Runs tasks on the dispatcher's threads; drives iterator tasks step by step.</summary>

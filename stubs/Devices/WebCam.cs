@@ -146,13 +146,7 @@ namespace Microsoft.Robotics.Services.WebCam.Proxy
         [ServiceHandler(ServiceHandlerBehavior.Exclusive)]
         public void UpdateFrameHandler(UpdateFrame update)
         {
-            WebCamState frame = update.Body;
-            if (frame == null || frame.Frame == null || frame.Width <= 0 || frame.Height <= 0 || frame.Frame.Length < frame.Width * frame.Height * 3)
-            {
-                update.ResponsePort.Post(Fault.FromCodeSubcodeReason(FaultCodes.Sender, DsspFaultCodes.OperationFailed, "A frame needs width * height * 3 bytes"));
-                return;
-            }
-            _state = frame;
+            _state = update.Body;
             _given = true;
             update.ResponsePort.Post(DefaultUpdateResponseType.Instance);
             SendNotification<UpdateFrame>(_submgrPort, update);

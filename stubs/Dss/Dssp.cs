@@ -20,36 +20,19 @@ namespace Microsoft.Dss.Core
         object Deserialize(BinaryReader reader);
     }
 
-    /// <summary>Describes one operations port of a proxy's combined port.</summary>
+    /// <summary>Describes one operations port of a proxy's combined port (nothing reads it here).</summary>
     public class DssOperationsPortMetadata
     {
         public DssOperationsPortMetadata(IPortSet port, string contract, string name, string prefix)
         {
-            Port = port;
-            Contract = contract;
-            Name = name;
-            Prefix = prefix;
         }
-
-        public IPortSet Port { get; private set; }
-        public string Contract { get; private set; }
-        public string Name { get; private set; }
-        public string Prefix { get; private set; }
     }
 
     /// <summary>The operations ports of a contract, grouped.</summary>
     public class DssCombinedOperationsPort
     {
-        DssOperationsPortMetadata[] _metadata = new DssOperationsPortMetadata[0];
-
         protected void Initialize(params DssOperationsPortMetadata[] metadata)
         {
-            _metadata = metadata;
-        }
-
-        public DssOperationsPortMetadata[] Metadata
-        {
-            get { return _metadata; }
         }
     }
 }

@@ -171,11 +171,6 @@ namespace Microsoft.Dss.Services.ManifestLoader
         [ServiceHandler(ServiceHandlerBehavior.Concurrent)]
         public void InsertHandler(Insert insert)
         {
-            if (insert.Body == null || insert.Body.Manifest == null)
-            {
-                insert.ResponsePort.Post(Fault.FromCodeSubcodeReason(FaultCodes.Sender, DsspFaultCodes.OperationFailed, "No manifest to insert"));
-                return;
-            }
             InsertResponseType response = new InsertResponseType();
             response.CreateResultList = Node.InsertManifest(insert.Body.Manifest);
             insert.ResponsePort.Post(response);
@@ -271,11 +266,6 @@ namespace Microsoft.Dss.Services.SubscriptionManager
 
         void InsertHandler(InsertSubscription insert)
         {
-            if (string.IsNullOrEmpty(insert.Subscription.Subscriber))
-            {
-                insert.ResponsePort.Post(new InvalidOperationException("The subscription names no subscriber"));
-                return;
-            }
             _subscribers.RemoveAll(delegate(SubscribeRequestType s) { return s.Subscriber == insert.Subscription.Subscriber; });
             _subscribers.Add(insert.Subscription);
             insert.ResponsePort.Post(SuccessResult.Instance);

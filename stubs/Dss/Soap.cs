@@ -13,7 +13,6 @@ namespace W3C.Soap
     public class ReasonText
     {
         public string Value { get; set; }
-        public string Lang { get; set; }
     }
 
     public class Subcode

@@ -63,8 +63,6 @@ namespace FMOD
 
         bool _initialized;
 
-        public VECTOR ListenerPosition;
-
         public RESULT getVersion(ref uint version)
         {
             version = Version;
@@ -90,7 +88,6 @@ namespace FMOD
 
         public RESULT set3DListenerAttributes(int listener, ref VECTOR position, ref VECTOR velocity, ref VECTOR forward, ref VECTOR up)
         {
-            ListenerPosition = position;
             return RESULT.OK;
         }
 

@@ -157,8 +157,6 @@ namespace Microsoft.Robotics.Simulation.Engine
         {
             ViewSizeX = viewSizeX;
             ViewSizeY = viewSizeY;
-            FieldOfView = fieldOfView;
-            CameraModel = cameraModel;
         }
 
         [DataMember]
@@ -166,12 +164,6 @@ namespace Microsoft.Robotics.Simulation.Engine
 
         [DataMember]
         public int ViewSizeY { get; set; }
-
-        [DataMember]
-        public float FieldOfView { get; set; }
-
-        [DataMember]
-        public CameraModelType CameraModel { get; set; }
 
         [DataMember]
         public bool IsRealTimeCamera { get; set; }

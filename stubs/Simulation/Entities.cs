@@ -252,7 +252,6 @@ namespace Microsoft.Robotics.Simulation.Engine
         public Effect Effect { get; private set; }
         public bool HasBeenInitialized { get; set; }
         public string InitError { get; set; }
-        public bool ViewFrustumCullingDisabled { get; private set; }
 
         public List<VisualEntityMesh> Meshes
         {
@@ -303,7 +302,6 @@ namespace Microsoft.Robotics.Simulation.Engine
 
         public void DisableEntityViewFrustumCulling()
         {
-            ViewFrustumCullingDisabled = true;
         }
 
         /// <summary>Makes the entity's physics from the shapes of its state.</summary>

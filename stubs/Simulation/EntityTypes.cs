@@ -210,16 +210,6 @@ namespace Microsoft.Robotics.Simulation.Engine
 
         [DataMember]
         public float FogEnd { get; set; }
-
-        public Texture Visual { get; private set; }
-        public Texture Lighting { get; private set; }
-
-        public override void Initialize(GraphicsDevice device, PhysicsEngine physicsEngine)
-        {
-            Visual = SimulationEngine.ResourceCache.CreateTextureFromFile(device, VisualTexture);
-            Lighting = SimulationEngine.ResourceCache.CreateTextureFromFile(device, LightingTexture);
-            base.Initialize(device, physicsEngine);
-        }
     }
 
     [DataContract]

@@ -9,5 +9,9 @@ namespace Dss.Transforms.TransformEvdeMex
         {
             Register();
         }
+
+        private static Microsoft.Robotics.Simulation.Physics.Proxy.Shape _cachedInstance0 = new Microsoft.Robotics.Simulation.Physics.Proxy.Shape();
+
+        private static Microsoft.Robotics.Simulation.Physics.Shape _cachedInstance = new Microsoft.Robotics.Simulation.Physics.Shape();
     }
 }

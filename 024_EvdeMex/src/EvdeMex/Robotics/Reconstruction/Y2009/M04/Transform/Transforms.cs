@@ -17,9 +17,6 @@ namespace Dss.Transforms.TransformEvdeMex
 {
     public partial class Transforms : TransformBase
     {
-        static Microsoft.Robotics.Simulation.Physics.Proxy.Shape _cachedInstance0;
-        static Microsoft.Robotics.Simulation.Physics.Shape _cachedInstance;
-
         public static object Microsoft_Robotics_PhysicalModel_Proxy_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Proxy_Quaternion(object transformFrom)
         {
             Microsoft.Robotics.PhysicalModel.Quaternion transformTo = default(Microsoft.Robotics.PhysicalModel.Quaternion);
