@@ -124,7 +124,7 @@ namespace Sumo.Tests
             IRobotAnalogBox[][] cliffs = Runtime.OnUi(() => panels.Select(panel => panel.Controls.OfType<IRobotAnalogBox>().ToArray()).ToArray());
             Runtime.Until(() => Runtime.OnUi(() => bumpers.All(bumper => bumper.BackColor == Color.Lime)), "the four bumpers connected, released");
             // from the start, the eight cliff sensors read the ring (212 on a 0..1200 box: grey)
-            int ring = Color.FromArgb(212 * 255 / 1200, 212 * 255 / 1200, 212 * 255 / 1200).ToArgb();
+            int ring = Color.FromArgb(45, 45, 45).ToArgb();
             Runtime.Until(() => cliffs.SelectMany(cliff => cliff).All(cliff => Runtime.Pixel(cliff, 10, 10) == ring), "the eight cliff sensors reading the ring");
 
             // robot 2 leaves the ring: only the second panel's cliff sensors read the edge (1200, white)
