@@ -613,12 +613,18 @@ namespace Microsoft.Robotics.RalvaVex.SumoReferee
 
         IEnumerator<ITask> CheckIfRobotOut(RobotOut robotOut)
         {
+            bool matched = false;
             foreach (Slot slot in _state.Slots)
             {
                 if (slot.Entity == robotOut.Body.Name)
                 {
+                    matched = true;
                     _mainPort.Post(new EndRound(new EndRoundRequest(_state.Match.Rounds[_state.Match.CurrentRound - 1], new int[] { (slot.Number == 1) ? 2 : 1 })));
                 }
+            }
+            if (!matched)
+            {
+                _mainPort.Post(new EndRound(new EndRoundRequest(_state.Match.Rounds[_state.Match.CurrentRound - 1], new int[] { })));
             }
             yield break;
         }
