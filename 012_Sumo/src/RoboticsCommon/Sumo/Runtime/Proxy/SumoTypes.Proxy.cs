@@ -433,7 +433,7 @@ namespace Microsoft.Robotics.RalvaVex.Sumo.Proxy
         public override object Clone()
         {
             global::Microsoft.Robotics.RalvaVex.Sumo.Proxy.SumoIRSensor retVal = new global::Microsoft.Robotics.RalvaVex.Sumo.Proxy.SumoIRSensor();
-            base.CopyTo(retVal);
+            CopyTo(retVal);
             return retVal;
         }
         
