@@ -24,6 +24,16 @@ namespace EvdeMex.Robotics.Controls
 				_controls.Add(_serviceId, this);
 			}
 		}
+		
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) {
+				lock (_controls) {
+					_controls.Remove(_serviceId);
+				}
+			}
+			base.Dispose(disposing);
+		}
 			
 		internal static AbstractControl GetControlById(String serviceId)
 		{
