@@ -101,6 +101,9 @@ namespace EvdeMex.Robotics.Reconstruction.Sound
 			_listenerPosition.x = _pos.X;
 			_listenerPosition.y = _pos.Y;
 			_listenerPosition.z = _pos.Z;
+			_listenerForward.x = _ori.X;
+			_listenerForward.y = _ori.Y;
+			_listenerForward.z = _ori.Z;
 			_system.set3DListenerAttributes( 0, ref _listenerPosition, ref _listenerVelocity, ref _listenerForward, ref _listenerUp );
 			
 			IDictionaryEnumerator enumerator = _sounds.GetEnumerator();
