@@ -519,7 +519,7 @@ namespace EvdeMex.Robotics.Reconstruction
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                Parse(Path.GetFileNameWithoutExtension(dialog.FileName));
+                Parse(new XmlTextReader(dialog.FileName));
             }
         }
 
