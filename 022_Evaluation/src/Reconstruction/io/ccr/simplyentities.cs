@@ -84,7 +84,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
 
                 case SimplyHUDLocation.BottomRight:
 
-                    m_pos.X = -m_texture.Width;
+                    m_pos.X = m_device.Viewport.Width - m_texture.Width;
                     m_pos.Y = m_device.Viewport.Height - m_texture.Height;
 
                     break;
@@ -105,7 +105,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
 
                 case SimplyHUDLocation.TopRight:
 
-                    m_pos.X = -m_texture.Width;
+                    m_pos.X = m_device.Viewport.Width - m_texture.Width;
                     m_pos.Y = 0;
 
                     break;
@@ -303,8 +303,8 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
     [DataContractAttribute]
     public class SimplyLensFlareEntity : VisualEntity
     {
-        ArrayList m_batches;
-        ArrayList m_textures;
+        ArrayList m_batches = new ArrayList();
+        ArrayList m_textures = new ArrayList();
 
         String[] texture = {
               "big_glow.jpg",
