@@ -46,7 +46,7 @@ namespace Sumo.Tests
                 + "<object id='" + p + "glass' name='glass.obj' translucent='true'>" + pose + "</object>"
                 + "<object id='" + p + "bumped' name='wall.obj' normalmap='wall_normal.png'>" + pose + "</object>"
                 + "<object id='" + p + "rock' name='rock.obj'>" + pose + "<physics xmlns='" + Scenes + "'/><material name='stone' static='0.5' dynamic='0.4' xmlns='" + Scenes + "'/></object>"
-                + "<object id='" + p + "crate' name='crate.obj'>" + pose + "<physics xmlns='" + Scenes + "'><boxshape mass='2' xmlns='" + WorldModel + "'>" + pose.Replace("/>", " xmlns='http://www.evdemex.net/robotics/common.html'/>") + "<size x='1' y='1' z='1' xmlns='http://www.evdemex.net/robotics/common.html'/></boxshape></physics></object>"
+                + "<object id='" + p + "crate' name='crate.obj'>" + pose + "<physics xmlns='" + Scenes + "'><boxshape mass='2' xmlns='" + WorldModel + "'>" + pose.Replace("y='0' z='0' w='1'", "y='0.5' z='0' w='0.5'").Replace("/>", " xmlns='http://www.evdemex.net/robotics/common.html'/>") + "<size x='1' y='1' z='1' xmlns='http://www.evdemex.net/robotics/common.html'/></boxshape></physics></object>"
                 + "<light name='" + p + "sun' type='directional' shadows='true'><direction x='0' y='-1' z='0' xmlns='" + Scenes + "'/><color r='1' g='1' b='1' alpha='1' xmlns='" + Scenes + "'/></light>"
                 + "<light name='" + p + "bulb' type='omni'><position x='0' y='3' z='0' xmlns='" + Scenes + "'/><color r='1' g='1' b='1' alpha='1' xmlns='" + Scenes + "'/></light>"
                 + "<light name='" + p + "spot' type='spot'><position x='0' y='3' z='0' xmlns='" + Scenes + "'/><direction x='0' y='-1' z='0' xmlns='" + Scenes + "'/><color r='1' g='1' b='1' alpha='1' xmlns='" + Scenes + "'/></light>"
@@ -90,7 +90,7 @@ namespace Sumo.Tests
                 SimplyConvexMeshEntity rock = Assert.IsType<SimplyConvexMeshEntity>(SimulationNode.Entity("F.rock"));
                 Assert.Equal("stone", rock.Material.Name);
                 Assert.Equal(200f, rock.State.MassDensity.Mass);
-                Assert.Single(Assert.IsType<SimplyPhysicEntity>(SimulationNode.Entity("F.crate")).BoxShapes);
+                Assert.Equal(new Microsoft.Robotics.PhysicalModel.Quaternion(0, 0.5f, 0, 0.5f), Assert.Single(Assert.IsType<SimplyPhysicEntity>(SimulationNode.Entity("F.crate")).BoxShapes).State.LocalPose.Orientation);
                 Assert.Equal(LightSourceEntityType.Directional, ((SimplyLightSourceEntity)SimulationNode.Entity("F.sun")).Type);
                 Assert.Equal(LightSourceEntityType.Point, ((SimplyLightSourceEntity)SimulationNode.Entity("F.bulb")).Type);
                 Assert.Equal(LightSourceEntityType.Spot, ((SimplyLightSourceEntity)SimulationNode.Entity("F.spot")).Type);

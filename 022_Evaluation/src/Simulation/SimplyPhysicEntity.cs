@@ -48,7 +48,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
         }
 
         public SimplyPhysicEntity(string mesh, Vector3 position, string material)
-            : this(mesh, position, new Quaternion(), material)
+            : this(mesh, position, new Quaternion(0, 0, 0, 1), material)
         { }
 
         [DataMember()]
@@ -66,13 +66,13 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
 
         public void AddBoxShapeToEntity(float mass, Vector3 pos, Vector3 dim)
         {
-            AddBoxShapeToEntity(mass, pos, dim, new Microsoft.Robotics.PhysicalModel.Quaternion());
+            AddBoxShapeToEntity(mass, pos, dim, new Microsoft.Robotics.PhysicalModel.Quaternion(0, 0, 0, 1));
         }
 
         public void AddBoxShapeToEntity(float mass, Vector3 pos, Vector3 dim,
             Microsoft.Robotics.PhysicalModel.Quaternion ori)
         {
-            BoxShape box = new BoxShape(new BoxShapeProperties(mass, new Pose(pos), dim));
+            BoxShape box = new BoxShape(new BoxShapeProperties(mass, new Pose(pos, ori), dim));
             this.BoxShapes.Add(box);
         }
 
