@@ -40,7 +40,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities.Proxy
         public override object Clone ()
         {
             SimplyPhysicEntity targetCopy = new SimplyPhysicEntity();
-            base.CopyTo(targetCopy);
+            CopyTo(targetCopy);
             return targetCopy;
         }
 
