@@ -48,7 +48,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities.Proxy
         public override object Clone ()
         {
             SimplySkyDomeEntity targetCopy = new SimplySkyDomeEntity();
-            base.CopyTo(targetCopy);
+            CopyTo(targetCopy);
             return targetCopy;
         }
 
