@@ -48,7 +48,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities.Proxy
         public override object Clone ()
         {
             SimplySkyEntity targetCopy = new SimplySkyEntity();
-            base.CopyTo(targetCopy);
+            this.CopyTo(targetCopy);
             return targetCopy;
         }
 
