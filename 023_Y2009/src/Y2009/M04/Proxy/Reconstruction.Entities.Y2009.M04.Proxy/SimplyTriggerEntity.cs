@@ -49,7 +49,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities.Proxy
         public override object Clone ()
         {
             SimplyTriggerEntity targetCopy = new SimplyTriggerEntity();
-            base.CopyTo(targetCopy);
+            this.CopyTo(targetCopy);
             return targetCopy;
         }
 
