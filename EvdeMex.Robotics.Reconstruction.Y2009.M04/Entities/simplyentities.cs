@@ -63,7 +63,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
         {
             m_device = device;
             m_batch = new SpriteBatch(device);
-            m_texture = (Texture2D)(object)SimulationEngine.ResourceCache.CreateTextureFromFile(device, m_texture_name);
+            m_texture = (Texture2D)SimulationEngine.ResourceCache.CreateTextureFromFile(device, m_texture_name);
             Resize();
             base.Initialize(device, physicsEngine);
         }
@@ -411,7 +411,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
             while (i < texture.Length)
             {
                 SpriteBatch batch = new SpriteBatch(device);
-                Texture2D tex = (Texture2D)(object)Microsoft.Robotics.Simulation.Engine.SimulationEngine.ResourceCache.CreateTextureFromFile(device, texture[i]);
+                Texture2D tex = (Texture2D)Microsoft.Robotics.Simulation.Engine.SimulationEngine.ResourceCache.CreateTextureFromFile(device, texture[i]);
                 m_batches.Add(batch);
                 m_textures.Add(tex);
                 i++;
@@ -548,7 +548,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
         /// <param name="physicsEngine">The physics engine used</param>
         public override void Initialize(GraphicsDevice device, PhysicsEngine physicsEngine)
         {
-            m_bumpmap = (Texture2D)(object)SimulationEngine.ResourceCache.CreateTextureFromFile(device, m_normalmap_name);
+            m_bumpmap = (Texture2D)SimulationEngine.ResourceCache.CreateTextureFromFile(device, m_normalmap_name);
             base.Initialize(device, physicsEngine);
         }
 
@@ -608,7 +608,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
         /// </summary>
         public override void Initialize(GraphicsDevice device, PhysicsEngine physicsEngine)
         {
-            m_bumpmap = (Texture2D)(object)SimulationEngine.ResourceCache.CreateTextureFromFile(device, m_normalmap_name);
+            m_bumpmap = (Texture2D)SimulationEngine.ResourceCache.CreateTextureFromFile(device, m_normalmap_name);
             base.Initialize(device, physicsEngine);
         }
 
@@ -668,7 +668,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
         /// </summary>
         public override void Initialize(GraphicsDevice device, PhysicsEngine physicsEngine)
         {
-            m_bumpmap = (Texture2D)(object)SimulationEngine.ResourceCache.CreateTextureFromFile(device, m_normalmap_name);
+            m_bumpmap = (Texture2D)SimulationEngine.ResourceCache.CreateTextureFromFile(device, m_normalmap_name);
             base.Initialize(device, physicsEngine);
         }
 
@@ -717,7 +717,7 @@ namespace EvdeMex.Robotics.Reconstruction.Entities
         /// </summary>
         public override void Initialize(GraphicsDevice device, PhysicsEngine physicsEngine)
         {
-            m_bumpmap = (Texture2D)(object)SimulationEngine.ResourceCache.CreateTextureFromFile(device, m_normalmap_name);
+            m_bumpmap = (Texture2D)SimulationEngine.ResourceCache.CreateTextureFromFile(device, m_normalmap_name);
             base.Initialize(device, physicsEngine);
         }
 
